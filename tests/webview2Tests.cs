@@ -12,9 +12,9 @@ namespace guixt_webview2.Tests {
 			return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 		}
 
-		static webview2 Loaded() {
+		static webview2 Loaded(string dir) {
 			webview2 form = new webview2();
-			form.setUserDir(NewDir());
+			form.setUserDir(dir);
 			form.Show();
 			return form;
 		}
@@ -42,9 +42,7 @@ namespace guixt_webview2.Tests {
 		[Fact]
 		public void LoadStartsTheBrowserInTheProfileFolderOrShowsWhyNot() {
 			string dir = NewDir();
-			using (webview2 form = new webview2()) {
-				form.setUserDir(dir);
-				form.Show();
+			using (webview2 form = Loaded(dir)) {
 				Assert.True(Directory.Exists(dir));
 			}
 			string underFile = Path.Combine(Path.GetTempFileName(), "profile");
@@ -72,7 +70,7 @@ namespace guixt_webview2.Tests {
 			using (webview2 form = new webview2()) {
 				Assert.NotEqual("", form.navigate2("https://example.org/"));
 			}
-			using (webview2 form = Loaded()) {
+			using (webview2 form = Loaded(NewDir())) {
 				Assert.Equal("", form.navigate2("https://example.org/"));
 				Assert.Equal("https://example.org/", ((Microsoft.Web.WebView2.WinForms.WebView2)form.Controls[0]).CoreWebView2.Source);
 				Assert.Equal(Record.Exception(() => new Uri("not a url")).Message, form.navigate2("not a url"));
@@ -81,7 +79,7 @@ namespace guixt_webview2.Tests {
 
 		[Fact]
 		public void InjectJSShowsEachStringThatThePagePosts() {
-			using (webview2 form = Loaded()) {
+			using (webview2 form = Loaded(NewDir())) {
 				Assert.Equal("Hello 42", Box(() => form.injectJS("window.chrome.webview.postMessage('Hello ' + 6*7)")));
 				Assert.Null(Box(() => form.injectJS("chrome.webview.postMessage(42)")));
 				form.injectJS("no such script");
@@ -90,7 +88,7 @@ namespace guixt_webview2.Tests {
 
 		[Fact]
 		public void OpenDevModeOpensTheDevTools() {
-			using (webview2 form = Loaded()) {
+			using (webview2 form = Loaded(NewDir())) {
 				form.openDevMode();
 				Form devTools = Application.OpenForms.Cast<Form>().Single(open => open.Text == "DevTools");
 				devTools.Close();
