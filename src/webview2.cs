@@ -68,9 +68,12 @@ namespace guixt_webview2 {
 
 		private void WebView21_WebMessageReceived(object sender, global::Microsoft.Web.WebView2.Core.CoreWebView2WebMessageReceivedEventArgs e)
 		{
-			// Non-string messages make TryGetWebMessageAsString throw, so only string posts from
-			// the page reach the box.
-			global::Microsoft.VisualBasic.Interaction.MsgBox((object)e.TryGetWebMessageAsString(), global::Microsoft.VisualBasic.MsgBoxStyle.OkOnly, (object)null);
+			// Non-string messages make TryGetWebMessageAsString throw; they are ignored, so only
+			// string posts from the page reach the box.
+			try {
+				global::Microsoft.VisualBasic.Interaction.MsgBox((object)e.TryGetWebMessageAsString(), global::Microsoft.VisualBasic.MsgBoxStyle.OkOnly, (object)null);
+			} catch (global::System.ArgumentException) {
+			}
 		}
 
 		private void webview2_Load(object sender

@@ -48,22 +48,31 @@ namespace Microsoft.Web.WebView2.Core {
 
 	public class CoreWebView2 {
 		private readonly Jint.Engine engine = new Jint.Engine();
+		private readonly Action<object> postMessage;
+		private readonly System.Collections.Generic.List<object> posted = new System.Collections.Generic.List<object>();
 
 		public string Source { get; private set; } = "about:blank";
 
 		internal CoreWebView2(Action<object> postMessage) {
-			engine.SetValue("chrome", new { webview = new { postMessage } }).Execute("var window = this;");
+			this.postMessage = postMessage;
+			engine.SetValue("chrome", new { webview = new { postMessage = new Action<object>(posted.Add) } }).Execute("var window = this;");
 		}
 
 		public void Navigate(string uri) {
 			Source = new Uri(uri).AbsoluteUri;
 		}
 
+		// The page's posts reach the host after the script has run, not inside it, so the script
+		// doesn't catch what the host's handler throws.
 		public Task<string> ExecuteScriptAsync(string javaScript) {
 			try {
 				return Task.FromResult(engine.Evaluate(javaScript).ToString());
 			} catch (Exception ex) {
 				return Task.FromException<string>(ex);
+			} finally {
+				object[] messages = posted.ToArray();
+				posted.Clear();
+				Array.ForEach(messages, postMessage);
 			}
 		}
 

@@ -81,7 +81,7 @@ namespace guixt_webview2.Tests {
 		public void InjectJSShowsEachStringThatThePagePosts() {
 			using (webview2 form = Loaded(NewDir())) {
 				Assert.Equal("Hello 42", Box(() => form.injectJS("window.chrome.webview.postMessage('Hello ' + 6*7)")));
-				Assert.Null(Box(() => form.injectJS("chrome.webview.postMessage(42)")));
+				Assert.Null(Box(() => form.injectJS("chrome.webview.postMessage({ text: 'Hello' })")));
 				form.injectJS("no such script");
 			}
 		}
