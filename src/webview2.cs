@@ -41,11 +41,8 @@ namespace guixt_webview2 {
 			} catch (global::System.Exception ex) {
 				global::Microsoft.VisualBasic
 				.CompilerServices.ProjectData
-				.SetProjectError((global::System
-				.Exception)ex);
-				System.Exception exception = (System
-				.Exception)ex;
-				ret = exception.Message;
+				.SetProjectError(ex);
+				ret = ex.Message;
 				
 				global::Microsoft.VisualBasic
 				.CompilerServices.ProjectData
@@ -71,7 +68,7 @@ namespace guixt_webview2 {
 			// Non-string messages make TryGetWebMessageAsString throw; they are ignored, so only
 			// string posts from the page reach the box.
 			try {
-				global::Microsoft.VisualBasic.Interaction.MsgBox((object)e.TryGetWebMessageAsString(), global::Microsoft.VisualBasic.MsgBoxStyle.OkOnly, (object)null);
+				global::Microsoft.VisualBasic.Interaction.MsgBox(e.TryGetWebMessageAsString(), global::Microsoft.VisualBasic.MsgBoxStyle.OkOnly, null);
 			} catch (global::System.ArgumentException) {
 			}
 		}
@@ -100,12 +97,8 @@ namespace guixt_webview2 {
 			{
 				global::Microsoft.VisualBasic
 				.CompilerServices.ProjectData
-				.SetProjectError((global::System
-				.Exception)ex);
-				System.Exception exception = (System
-				.Exception)ex;
-				System.Exception ex2 = exception;
-				global::Microsoft.VisualBasic.Interaction.MsgBox((object)ex2.Message, global::Microsoft.VisualBasic.MsgBoxStyle.OkOnly, (object)null);
+				.SetProjectError(ex);
+				global::Microsoft.VisualBasic.Interaction.MsgBox(ex.Message, global::Microsoft.VisualBasic.MsgBoxStyle.OkOnly, null);
 				
 				global::Microsoft.VisualBasic
 				.CompilerServices.ProjectData
