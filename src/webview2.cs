@@ -6,10 +6,8 @@ namespace guixt_webview2 {
 	public partial class webview2 : Form {
 		public webview2() {
 			Load += new System.EventHandler(this.webview2_Load);
-			{
-				// Default profile folder, used unless setUserDir is called before the form loads.
-				userDir = @"C:\temp";
-			}
+			// Default profile folder, used unless setUserDir is called before the form loads.
+			userDir = @"C:\temp";
 			InitializeComponent();
 		}
 
